@@ -101,7 +101,7 @@ public class DeadPlayer : MonoBehaviour {
 			if (GUI.Button(new Rect(Screen.width/2.1f - Screen.width*0.1f/2 , Screen.height/1.20f, Screen.width*0.18f, Screen.height*0.14f ), "Rate", style)){
 				audio.PlayOneShot(buttonclick);
 				GameObject manager=GameObject.Find("Manager");
-				Manager1 manager1=manager.GetComponent<Manager1>();
+				Manager manager1=manager.GetComponent<Manager>();
 				manager1.ratecall();
 			}
 			if (GUI.Button(new Rect(Screen.width/18.6f -Screen.width*0.1f/2 , Screen.height/1.20f , Screen.width*0.38f, Screen.height*0.14f ), "Main Menu", style)){

@@ -9,10 +9,10 @@ public class TimeModeEnter : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Flags timed mode in prefs, then reveals the loading screen.
+	/// Saves mode 1 (timed), which TimeTrial and DeadPlayer read, then reveals the loading screen.
 	/// </summary>
 	void OnClick () {
-		PlayerPrefs.SetInt("TimeTrialMode",1);
+		PlayerPrefs.SetInt("mode",1);
 		loadingScreen.SetActive(true);
 	}
 

@@ -27,7 +27,7 @@ public class TimeTrial : MonoBehaviour {
 	public GameCenter GC;
 	public animalKillnScore setScore;
 	public radarnew RadarNew;
-	public RadarSystem radarSys;
+	public radarnew radarSys;
 	public vp_SimpleCrosshair crosshair;
 	public GameObject bgsound;
 	public SniperScope scope1;
@@ -37,7 +37,7 @@ public class TimeTrial : MonoBehaviour {
 	
 	void Start () {
 		RadarNew = GameObject.Find("RadarSystem").GetComponent<radarnew>();
-		radarSys = GameObject.Find("AdvancedPlayerMobile").GetComponent<RadarSystem>();
+		radarSys = GameObject.Find("AdvancedPlayerMobile").GetComponent<radarnew>();
 		timemode = PlayerPrefs.GetInt("mode");
 		// Update runs only when the saved mode is 1.
 		if(timemode == 1){
