@@ -153,7 +153,7 @@ namespace UnityEngine
 			return GameObject.all.Where(g => g.transform.IsChildOf(this)).Select(g => g.GetComponent<T>()).FirstOrDefault(c => c != null);
 		}
 
-		public bool IsChildOf(Transform other)
+		bool IsChildOf(Transform other)
 		{
 			return this == other || parent && parent.IsChildOf(other);
 		}

@@ -34,6 +34,7 @@ namespace UnityEngine
 			Input.touches = new Touch[0];
 			Input.axes.Clear();
 			GUI.drawn.Clear();
+			Application.asked = null;
 			Application.lastLoad = null;
 			Application.openedURL = null;
 			Screen.sleepTimeout = 0;

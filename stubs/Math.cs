@@ -49,7 +49,6 @@ namespace UnityEngine
 		public static Vector3 operator -(Vector3 a, Vector3 b) { return (N.Vector3)a - (N.Vector3)b; }
 		public static Vector3 operator -(Vector3 a) { return -(N.Vector3)a; }
 		public static Vector3 operator *(Vector3 a, float d) { return (N.Vector3)a * d; }
-		public override string ToString() { return string.Format("({0:F1}, {1:F1}, {2:F1})", x, y, z); }
 	}
 
 	public struct Quaternion
