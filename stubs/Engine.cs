@@ -16,7 +16,7 @@ namespace UnityEngine
 
 		public static Object FindObjectOfType(System.Type type)
 		{
-			return GameObject.all.Where(g => g.activeSelf).SelectMany(g => g.components).FirstOrDefault(type.IsInstanceOfType);
+			return GameObject.Live().FirstOrDefault(type.IsInstanceOfType);
 		}
 	}
 
@@ -74,6 +74,11 @@ namespace UnityEngine
 		{
 			foreach (var c in components.OfType<MonoBehaviour>().ToArray())
 				Host.Call(c, message);
+		}
+
+		internal static IEnumerable<Component> Live()
+		{
+			return all.ToArray().Where(g => g.activeSelf).SelectMany(g => g.components.ToArray());
 		}
 
 		public static GameObject Find(string name)
@@ -255,7 +260,7 @@ namespace UnityEngine
 			hitInfo = new RaycastHit();
 			float nearest = maxDistance;
 			Vector3 dir = direction.normalized;
-			foreach (var c in GameObject.all.Where(g => g.activeSelf).SelectMany(g => g.components.OfType<Collider>()))
+			foreach (var c in GameObject.Live().OfType<Collider>())
 			{
 				Vector3 toCentre = c.transform.position - origin;
 				float along = Vector3.Dot(toCentre, dir);

@@ -70,7 +70,7 @@ namespace UnityEngine
 
 		static IEnumerable<MonoBehaviour> Live()
 		{
-			return GameObject.all.ToArray().Where(g => g.activeSelf).SelectMany(g => g.components.OfType<MonoBehaviour>().ToArray()).Where(b => b.enabled);
+			return GameObject.Live().OfType<MonoBehaviour>().Where(b => b.enabled);
 		}
 
 		internal static void Call(Component target, string message)
