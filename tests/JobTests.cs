@@ -85,7 +85,9 @@ public class JobTests : Scene
 		GameObject.Find("TimeMode").SendMessage("OnClick");
 		Assert.True(loading.activeSelf);
 		Host.NewScene();
+		PlayerPrefs.SetInt("TimeHighKill", 7);
 		animalKillnScore hunt = Scenes.Hunt();
+		hunt.deadCount = 2;
 		TimeTrial trial = GameObject.Find("TimeTrial").GetComponent<TimeTrial>();
 		trial.BloodOnOff.paintex = trial.BloodOnOff.deathtex = trial.BloodOnOff.arrowtex = true;
 		hunt.HeadHit();
@@ -103,6 +105,7 @@ public class JobTests : Scene
 		Assert.False(trial.RadarNew.enabled || trial.radarSys.enabled || trial.cratesRadar.enabled || trial.ascam.enabled || trial.scope1.enabled);
 		Assert.Equal(15, trial.points);
 		Assert.Equal(50, PlayerPrefs.GetInt("TimeHighScore"));
+		Assert.Equal(7, PlayerPrefs.GetInt("TimeHighKill"));
 	}
 
 	[Fact]
@@ -242,9 +245,11 @@ public class JobTests : Scene
 		vp_FPPlayerEventHandler player = Scenes.Add<vp_FPPlayerEventHandler>("Player");
 		Scenes.Add<RestartGame>("Restart");
 		Host.Frame();
+		Time.timeScale = 0;
 		GameObject.Find("Restart").SendMessage("OnClick");
 		Host.Frame();
 		Assert.True(player.InputAllowGameplay.Get());
+		Assert.Equal(1, Time.timeScale);
 		Assert.Equal(1, Application.lastLoad);
 	}
 
@@ -286,12 +291,12 @@ public class JobTests : Scene
 		Host.Frame();
 		Rect blip = GUI.drawn.Single(d => d.image?.name == "blip").rect;
 		Assert.Equal(1088, blip.x, 1);
-		Assert.Equal(227.4, blip.y, 1);
+		Assert.Equal(269, blip.y, 1);
 		GameObject.Find("AdvancedPlayerMobile").transform.eulerAngles = new Vector3(0, 90, 0);
 		Host.Frame();
 		blip = GUI.drawn.Single(d => d.image?.name == "blip").rect;
 		Assert.Equal(1085, blip.x, 1);
-		Assert.Equal(230.4, blip.y, 1);
+		Assert.Equal(272, blip.y, 1);
 	}
 
 	[Fact]
@@ -312,6 +317,11 @@ public class JobTests : Scene
 		Host.Frame();
 		Assert.Equal(80, player.eulerAngles.x, 1);
 		Assert.Equal(10, player.eulerAngles.y, 1);
+		Input.touches = new[] { new Touch { position = new Vector2(300, 50) }, new Touch { position = new Vector2(50, 50), phase = TouchPhase.Began } };
+		Host.Frame();
+		Input.touches = new[] { new Touch { position = new Vector2(50, 50), phase = TouchPhase.Moved, deltaPosition = new Vector2(4, 0) } };
+		Host.Frame();
+		Assert.Equal(20, player.eulerAngles.y, 1);
 		pad.SendMessage("ReduceRotation");
 		Assert.Equal(7.5f, stick.Rotatespeed);
 	}
@@ -341,15 +351,23 @@ public class JobTests : Scene
 	[Fact]
 	public void ZombieWalksItsNamedWaypoints()
 	{
-		for (int i = 1; i <= 3; i++)
-			new GameObject("Waypoint" + i).transform.position = new Vector3(0, 0, 3 * i);
+		Vector3[] points = { new Vector3(0, 0, 3), new Vector3(0, 0, 6), new Vector3(4, 0, 9) };
+		for (int i = 0; i < 3; i++)
+			new GameObject("Waypoint" + (i + 1)).transform.position = points[i];
 		ZombieAI zombie = Scenes.Add<Rigidbody>("Zombie").gameObject.AddComponent<ZombieAI>();
 		zombie.wayPointName = new[] { "Waypoint1", "Waypoint2", "Waypoint3" };
 		zombie.Avatar = Scenes.Add<Animation>("Avatar").gameObject;
+		StringWriter log = new StringWriter();
+		Console.SetError(log);
 		Frames(75);
 		Assert.Equal(2, zombie.CurrwayPoint);
-		Assert.Equal(7.5, zombie.transform.position.z, 1);
+		Assert.Equal(1.6, zombie.transform.position.x, 1);
+		Assert.Equal(6.8, zombie.transform.position.z, 1);
 		Assert.True(zombie.Avatar.animation.IsPlaying("walk"));
+		Frames(100);
+		Assert.Equal(3, zombie.CurrwayPoint);
+		Assert.InRange(Vector3.Distance(zombie.transform.position, points[2]), 0.5, 1);
+		Assert.Equal("", log.ToString());
 	}
 
 	[Fact]

@@ -35,8 +35,10 @@ public class RuleTests : Scene
 			Assert.Equal(new[] { "", "Retry", "Rate", "Main Menu", "Your Score :" }, Texts()[..5]);
 			Assert.Equal(shown, Texts()[5..]);
 		}
+		Assert.Equal(0, Time.timeScale);
 		Click("Main Menu");
 		Assert.Equal("MainMenu", Application.lastLoad);
+		Assert.Equal(1, Time.timeScale);
 	}
 
 	[Fact]

@@ -106,6 +106,7 @@ public class DeadPlayer : MonoBehaviour {
 			}
 			if (GUI.Button(new Rect(Screen.width/18.6f -Screen.width*0.1f/2 , Screen.height/1.20f , Screen.width*0.38f, Screen.height*0.14f ), "Main Menu", style)){
 				audio.PlayOneShot(buttonclick);
+				Time.timeScale = 1.0f;
 				Application.LoadLevelAsync("MainMenu");
 			}
 			

@@ -23,8 +23,8 @@ public class JoyStick : MonoBehaviour {
 
 	void OnTouchMoved() //when your finger is moving on the screen
 	{			
-		pitch -= Input.GetTouch(Touch2Watch).deltaPosition.y *Rotatespeed* Time.deltaTime;
-		yaw += Input.GetTouch(Touch2Watch).deltaPosition.x *Rotatespeed* Time.deltaTime;			
+		pitch -= Input.GetTouch(currTouch).deltaPosition.y *Rotatespeed* Time.deltaTime;
+		yaw += Input.GetTouch(currTouch).deltaPosition.x *Rotatespeed* Time.deltaTime;			
 		pitch = Mathf.Clamp(pitch, -80, 80);	
 		Player.eulerAngles = new Vector3(pitch, yaw, 0);
 

@@ -13,6 +13,7 @@ public class RestartGame : MonoBehaviour {
 	void OnClick () 
 	{
 		m_Player.InputAllowGameplay.Set(true);
+		Time.timeScale = 1.0f;
 		Application.LoadLevel(1);
 	}
 	void Update () {

@@ -39,6 +39,8 @@ public class TimeTrial : MonoBehaviour {
 		RadarNew = GameObject.Find("RadarSystem").GetComponent<radarnew>();
 		radarSys = GameObject.Find("AdvancedPlayerMobile").GetComponent<radarnew>();
 		timemode = PlayerPrefs.GetInt("mode");
+		timehighScore = PlayerPrefs.GetInt("TimeHighScore");
+		timehighKill = PlayerPrefs.GetInt("TimeHighKill");
 		// Update runs only when the saved mode is 1.
 		if(timemode == 1){
 				enabled = true;
@@ -95,8 +97,7 @@ public class TimeTrial : MonoBehaviour {
 				}
 		score = PlayerPrefs.GetInt("TimeModePoints");
 		deathcount = PlayerPrefs.GetInt("TimeModeKills");  
-		// The comparison is against the in-memory field; TimeHighScore is only written here, never
-		// read.
+		// The fields hold the saved records, loaded in Start; only a beaten record is written.
 		if(score >timehighScore){
 			timehighScore = score;
 				PlayerPrefs.SetInt("TimeHighScore",timehighScore);

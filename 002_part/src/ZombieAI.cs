@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 public class ZombieAI : MonoBehaviour {
-	public Transform[]	 WayPoints = new Transform[6];
+	public Transform[]	 WayPoints = new Transform[3];
 	public string[] wayPointName;
 	
 	public int CurrwayPoint;
@@ -34,6 +34,7 @@ public class ZombieAI : MonoBehaviour {
 
 	void Update () {
 
+		if(!barrier && CurrwayPoint < WayPoints.Length)
 		walk ();
 		if(barrier)
 		StartCoroutine(AttackTimerConcept());
@@ -84,7 +85,7 @@ public class ZombieAI : MonoBehaviour {
 	void walk()
 	{
 		Quaternion dir = Quaternion.LookRotation(WayPoints[CurrwayPoint].position - transform.position);
-		dir.y= 0;
+		dir = Quaternion.Euler(new Vector3(0, dir.eulerAngles.y, 0));
 		
 		transform.rotation = Quaternion.Slerp(transform.rotation, dir, Time.deltaTime * Rotationspeed);
 		

@@ -7,7 +7,7 @@ public class radarnew : MonoBehaviour {
 		public Transform centerObject;
 		public float maxDist, y;
 		public float mapScale = 0.3f;
-		public Vector2 mapCenter = new Vector2(Screen.width, 0);
+		public Vector2 mapCenter;
 		public string tagFilter = "Enemy";
 		
 		void OnGUI(){
@@ -17,7 +17,7 @@ public class radarnew : MonoBehaviour {
 		
 		void Start(){
 			maxDist = 90f;
-			mapCenter = new Vector2(Screen.width *0.75f+Screen.width*0.1f,Screen.height*0.2f+Screen.height*0.12f);
+			mapCenter = new Vector2(Screen.width *0.75f+Screen.width*0.1f,Screen.height*0.2f+Screen.width*0.1f);
 		
 		}
 		
