@@ -120,6 +120,7 @@ namespace UnityEngine
 	public static class Mathf
 	{
 		public const float Deg2Rad = System.MathF.PI / 180;
+		public const float Rad2Deg = 1 / Deg2Rad;
 
 		public static float Clamp(float value, float min, float max)
 		{

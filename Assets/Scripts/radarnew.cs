@@ -37,7 +37,7 @@ public class radarnew : MonoBehaviour {
 			float dist = Vector3.Distance( centerPos, objPos );
 			float deltaX = centerPos.x - objPos.x;
 			float deltaY = centerPos.z - objPos.z;
-			float angle = (Mathf.Atan2(deltaX, deltaY) * 57.29578f) - 270 - centerObject.eulerAngles.y;
+			float angle = (Mathf.Atan2(deltaX, deltaY) * Mathf.Rad2Deg) - 270 - centerObject.eulerAngles.y;
 			float x = dist*Mathf.Cos(Mathf.Deg2Rad * angle);
 			float y = dist*Mathf.Sin(Mathf.Deg2Rad * angle);
 			x *= mapScale;
