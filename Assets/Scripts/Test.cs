@@ -3,7 +3,7 @@ using UnityEngine;
 public class Test : MonoBehaviour {
 	private int range;
 	private float speed;
-	private bool isThereAnyThing;
+	private bool obstacleAhead;
 	public GameObject target;
 	private float rotationSpeed;
 	private RaycastHit hit;
@@ -17,7 +17,7 @@ public class Test : MonoBehaviour {
 	void Update () {
 		// Steers toward the target only while no obstacle is flagged. Slerp by deltaTime turns
 		// only part of the way each frame.
-		if (!isThereAnyThing) {
+		if (!obstacleAhead) {
 			 
 			Vector3 rotDirection = target.transform.position - transform.position;
 			Quaternion lookRotation = Quaternion.LookRotation(rotDirection);		
@@ -26,14 +26,11 @@ public class Test : MonoBehaviour {
 			// Forward movement never stops, whether steering or avoiding.
 			transform.Translate(Vector3.forward * Time.deltaTime * speed);
 
-		Transform rayRight = transform;
-		Transform rayLeft = transform;
-		
 		// Two forward rays, 7 units to each side, with range 80. The left ray is cast only if the
 		// right one misses, and hit holds whichever succeeded.
-		if (Physics.Raycast (rayRight.position + transform.right * 7f, transform.forward, out hit, range) || Physics.Raycast (rayLeft.position - transform.right * 7f, transform.forward, out hit, range)) {			
+		if (Physics.Raycast (transform.position + transform.right * 7f, transform.forward, out hit, range) || Physics.Raycast (transform.position - transform.right * 7f, transform.forward, out hit, range)) {			
 			if (hit.collider.gameObject.CompareTag ("Obstacles")) {
-				isThereAnyThing = true;
+				obstacleAhead = true;
 				transform.Rotate(Vector3.up * Time.deltaTime*rotationSpeed);			
 			}			
 		}
@@ -41,7 +38,7 @@ public class Test : MonoBehaviour {
 		// flag, so steering resumes.
 		if (Physics.Raycast (transform.position - transform.forward*4 , transform.right, out hit, 10) || Physics.Raycast (transform.position - transform.forward*4, -transform.right, out hit, 10)) {
 			if (hit.collider.gameObject.CompareTag ("Obstacles")) {
-				isThereAnyThing = false;
+				obstacleAhead = false;
 			}
 		}
 		// These drawn rays are 20 long, unlike the cast lengths of 80 and 10.
