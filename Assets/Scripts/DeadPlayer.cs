@@ -100,9 +100,7 @@ public class DeadPlayer : MonoBehaviour {
 			
 			if (GUI.Button(new Rect(Screen.width/2.1f - Screen.width*0.1f/2 , Screen.height/1.20f, Screen.width*0.18f, Screen.height*0.14f ), "Rate", style)){
 				audio.PlayOneShot(buttonclick);
-				GameObject manager=GameObject.Find("Manager");
-				Manager manager1=manager.GetComponent<Manager>();
-				manager1.ratecall();
+				GameObject.Find("Manager").GetComponent<Manager>().ratecall();
 			}
 			if (GUI.Button(new Rect(Screen.width/18.6f -Screen.width*0.1f/2 , Screen.height/1.20f , Screen.width*0.38f, Screen.height*0.14f ), "Main Menu", style)){
 				audio.PlayOneShot(buttonclick);
@@ -133,15 +131,9 @@ public class DeadPlayer : MonoBehaviour {
 		// Play continues for one second after death before the freeze.
 		yield return new WaitForSeconds(1);
 		// Score, TimeTrial and Radar must exist in the scene, or Find returns null.
-		GameObject scores=GameObject.Find("Score");
-		score1 score1=scores.GetComponent<score1>();
-		score1.enabled=false;
-		GameObject timetrial=GameObject.Find("TimeTrial");
-		TimeTrial timetrial1=timetrial.GetComponent<TimeTrial>();
-		timetrial1.enabled=false;
-		GameObject radar=GameObject.Find("Radar");
-        radarnew radar1=radar.GetComponent<radarnew>();
-		radar1.enabled=false;
+		GameObject.Find("Score").GetComponent<score1>().enabled=false;
+		GameObject.Find("TimeTrial").GetComponent<TimeTrial>().enabled=false;
+		GameObject.Find("Radar").GetComponent<radarnew>().enabled=false;
 		// OnGUI draws the game-over screen only while isKinematic is true, so the screen appears
 		// once this runs.
 		rigidbody.isKinematic=true;	
