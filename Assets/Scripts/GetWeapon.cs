@@ -17,10 +17,6 @@ public class GetWeapon : MonoBehaviour {
 if (PlayerPrefs.GetInt("getweapon") == 1)
 {
 		currentGun1.TryGiveTo (playerCollider);
-
-int coinvalue = PlayerPrefs.GetInt("Savecoins");
-
- 
       }
 	}
 	

@@ -80,23 +80,18 @@ public class animalKillnScore : MonoBehaviour
 		if(PlayerPrefs.GetInt("getweapon")==1)
 		{
 			currentGun1.TryGiveTo(playerCollider);
-			PlayerPrefs.GetInt("Savecoins");
-			
 		}
 		if(PlayerPrefs.GetInt("getweapon2")==2)
 		{
 			currentGun2.TryGiveTo(playerCollider);
-			PlayerPrefs.GetInt("Savecoins");
 		}		
 		if(PlayerPrefs.GetInt("getweapon3")==3)
 		{
 			currentGun3.TryGiveTo(playerCollider);
-			PlayerPrefs.GetInt("Savecoins");
 		}
 		if(PlayerPrefs.GetInt("getweapon4")==4)
 		{
 			currentGun4.TryGiveTo(playerCollider);
-			PlayerPrefs.GetInt("Savecoins");
 		}
 
 	}
