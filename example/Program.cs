@@ -1,4 +1,4 @@
-// The start: plays the engine's part (builds the scenes, runs frames, delivers clicks) and prints what the game's scripts show and save.
+// Plays the engine's part (builds the scenes, runs frames, delivers clicks) and prints what the game's scripts show and save.
 using System;
 using System.Linq;
 using UnityEngine;
